@@ -443,6 +443,9 @@ public class Parameters : MonoBehaviour {
 		if (GUI.Button (new Rect (Screen.width - X_ParametersButtons+80, Y_ParametersButtonReset, ResetWidth,ResetHeight),"RESET")){
 			resetValue();
 		}
+		if (GUI.Button (new Rect (X_ButtonRun, Y_ParametersButtonReset, ResetWidth,ResetHeight),"RUN", ButtonRun)){
+			Application.LoadLevel("PuskoNaladka");
+		}
 
 		
 		// Ready configurations
