@@ -155,7 +155,7 @@ public class ConfiguratorTests
     [Fact]
     public void The_button_over_the_Specification_box_opens_the_full_specification_and_Close_hides_it()
     {
-        Load();
+        Load(1280);
         Press("Add", PowerModule, times: 2);
         Press("Add", Battery, times: 3);
         Press("AP9631");
@@ -169,8 +169,10 @@ public class ConfiguratorTests
         Assert.Equal("40 min", Row("Battery time 50% load ")[1]);
         Assert.Equal("225 kg", Row("Weight ")[1]);
         Assert.Equal("19 U", Row("Height ")[1]);
+        // At 1280 the AP9618 button lies under the window, behind Close.
         Press("Close");
         Assert.DoesNotContain(Engine.Drawn, d => d.Kind == "Window");
+        Assert.Equal(new[] { "Manag. Card", "AP9631", " 1" }, Row("Manag. Card"));
     }
 
     [Fact]

@@ -50,6 +50,7 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour script in scripts)
                 Call(script, "Update");
+            GUI.windows = GUI.drawn.Where(d => d.Kind == "Window").Select(d => d.Rect).ToList();
             GUI.drawn.Clear();
             foreach (MonoBehaviour script in scripts)
                 Call(script, "OnGUI");

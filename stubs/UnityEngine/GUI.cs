@@ -17,6 +17,9 @@ namespace UnityEngine
         internal static readonly List<Drawn> drawn = new List<Drawn>();
         /// <summary>The click for this pass, in screen coordinates; the first button hit uses it up.</summary>
         internal static float[] click;
+        /// <summary>The windows of the last pass: they float above the rest and keep their clicks.</summary>
+        internal static List<Rect> windows = new List<Rect>();
+        static bool inWindow;
         /// <summary>Where the window being drawn starts: its controls are placed relative to it.</summary>
         static float originX, originY;
 
@@ -43,7 +46,8 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, GUIStyle style)
         {
             Rect onScreen = Draw("Button", position, text, style);
-            if (click == null || !onScreen.Contains(click[0], click[1]))
+            if (click == null || !onScreen.Contains(click[0], click[1])
+                || !inWindow && windows.Exists(w => w.Contains(click[0], click[1])))
                 return false;
             click = null;
             return true;
@@ -53,8 +57,10 @@ namespace UnityEngine
         {
             Rect onScreen = Draw("Window", clientRect, text, style);
             float outerX = originX, outerY = originY;
+            bool outerInWindow = inWindow;
             originX = onScreen.x;
             originY = onScreen.y;
+            inWindow = true;
             try
             {
                 func(id);
@@ -63,6 +69,7 @@ namespace UnityEngine
             {
                 originX = outerX;
                 originY = outerY;
+                inWindow = outerInWindow;
             }
             return clientRect;
         }
