@@ -79,7 +79,7 @@ public class FullSpecif : MonoBehaviour {
      
 
 
-        if (GUI.Button(new Rect(Screen.width/2+70, OknoHeight - 50, 90, 40), "Close"))
+        if (GUI.Button(new Rect(OknoWidth - 110, OknoHeight - 50, 90, 40), "Close"))
         {
             // The rest of the window still draws in this call; it disappears on the next OnGUI.
             HideWindow();

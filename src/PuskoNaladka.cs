@@ -245,7 +245,7 @@ public class PuskoNaladka : MonoBehaviour
 //Кнопка DOWN	
 		if(GUI.Button (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup+X_UP_Down_Otstup,Y_ParametersRun+110, 90, 120), " ",ButtonDown)) 
 		{
-			if(PointerPosition<7 ||(ControlMenuOn==1 && PointerPosition<3))
+			if((ControlMenuOn==0 && PointerPosition<7) ||(ControlMenuOn==1 && PointerPosition<3))
 			{
 			PointerPosition++;
 			CreatePointer();
@@ -294,13 +294,32 @@ public class PuskoNaladka : MonoBehaviour
 				LoadMenuControl();
 				MenuLevelDeepnes--;
 			}
+			
+			// Deeper than a DEMO submenu of the top level (another one, or Help pressed there) goes
+			// back to one.
+			if(MenuLevelDeepnes>=2 && SetupMenuOn==0 && ControlMenuOn==0)
+			{
+				PointerPosition=0;
+				CreatePointer();
+				LoadSubmenu();
+				MenuLevelDeepnes=1;
+			}
+			
+			// Help over a Setup submenu goes back to the Setup menu.
+			if(MenuLevelDeepnes>=3 && SetupMenuOn==1)
+			{
+				PointerPosition=0;
+				CreatePointer();
+				LoadMenuLevel2();
+				MenuLevelDeepnes=1;
+			}
 							
-			if(MenuLevelDeepnes==3 && ControlMenuOn==1)
+			if(MenuLevelDeepnes>=3 && ControlMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuConfirm();
-				MenuLevelDeepnes--;
+				MenuLevelDeepnes=2;
 			}
 							
 			if(MenuLevelDeepnes==0 && PowerLoadIsOnBool==false)
@@ -337,6 +356,8 @@ public class PuskoNaladka : MonoBehaviour
 				PointerPosition=0;
 				CreatePointer();
 				LoadMainMenu();
+				SetupMenuOn=0;
+				ControlMenuOn=0;
 				MenuLevelDeepnes++;
 			} 
 			

@@ -173,6 +173,11 @@ public class ConfiguratorTests
         Press("Close");
         Assert.DoesNotContain(Engine.Drawn, d => d.Kind == "Window");
         Assert.Equal(new[] { "Manag. Card", "AP9631", " 1" }, Row("Manag. Card"));
+        // Close lies inside the window at the Full HD width too.
+        Load(1920);
+        Press("ButtonFullSpecifStyle");
+        Press("Close");
+        Assert.DoesNotContain(Engine.Drawn, d => d.Kind == "Window");
     }
 
     [Fact]

@@ -87,6 +87,22 @@ public class RulesTests
     }
 
     [Fact]
+    public void ENTER_on_the_load_on_screen_gives_a_main_menu_whose_Setup_opens()
+    {
+        Run();
+        Press("ButtonEnt");
+        Press("ButtonDown", times: 2);
+        Press("ButtonEnt");
+        Press("ButtonDown");
+        Press("ButtonEnt");
+        Assert.True(WaitFor("\t\t\t\t\tUPS LOAD IS ON "));
+        Press("ButtonEnt");
+        Press("ButtonDown", times: 2);
+        Press("ButtonEnt");
+        Assert.True(Shows("Output Freq"));
+    }
+
+    [Fact]
     public void Status_opens_only_while_the_load_is_on()
     {
         Run();

@@ -19,9 +19,9 @@ namespace UnityEngine
         internal static float[] click;
         /// <summary>The windows of the last pass: they float above the rest and keep their clicks.</summary>
         internal static List<Rect> windows = new List<Rect>();
-        static bool inWindow;
-        /// <summary>Where the window being drawn starts: its controls are placed relative to it.</summary>
-        static float originX, originY;
+        /// <summary>The window being drawn, on screen: its controls are placed relative to it and
+        /// clipped to it.</summary>
+        static Rect? window;
 
         public static void Box(Rect position, string text)
         {
@@ -47,7 +47,8 @@ namespace UnityEngine
         {
             Rect onScreen = Draw("Button", position, text, style);
             if (click == null || !onScreen.Contains(click[0], click[1])
-                || !inWindow && windows.Exists(w => w.Contains(click[0], click[1])))
+                || (window == null ? windows.Exists(w => w.Contains(click[0], click[1]))
+                                   : !window.Value.Contains(click[0], click[1])))
                 return false;
             click = null;
             return true;
@@ -55,28 +56,23 @@ namespace UnityEngine
 
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style)
         {
-            Rect onScreen = Draw("Window", clientRect, text, style);
-            float outerX = originX, outerY = originY;
-            bool outerInWindow = inWindow;
-            originX = onScreen.x;
-            originY = onScreen.y;
-            inWindow = true;
+            Rect? outer = window;
+            window = Draw("Window", clientRect, text, style);
             try
             {
                 func(id);
             }
             finally
             {
-                originX = outerX;
-                originY = outerY;
-                inWindow = outerInWindow;
+                window = outer;
             }
             return clientRect;
         }
 
         static Rect Draw(string kind, Rect position, string text, GUIStyle style)
         {
-            Rect onScreen = new Rect(position.x + originX, position.y + originY, position.width, position.height);
+            Rect origin = window ?? new Rect();
+            Rect onScreen = new Rect(position.x + origin.x, position.y + origin.y, position.width, position.height);
             drawn.Add(new Drawn(kind, onScreen, text, style == null ? null : style.name));
             return onScreen;
         }
