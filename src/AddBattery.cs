@@ -12,8 +12,8 @@ public class AddBattery : MonoBehaviour {
     {
         GUI.color = Color.green;
         // Box is drawn before the buttons, so they render on top of it.
-        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDiffernceX,
-                        (Parameters.Y_ParametersButtons - Parameters.GUIBoxDiffernceY),
+        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDifferenceX,
+                        (Parameters.Y_ParametersButtons - Parameters.GUIBoxDifferenceY),
                         Parameters.ButtonConfGUIBoxWidth,
                         Parameters.ButtonConfGUIBoxHeight),
                         " Battery Module");

@@ -30,8 +30,8 @@ public class AddPowerModule : MonoBehaviour {
         }
         
         GUI.color = Color.green;
-        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDiffernceX,
-                        (Parameters.Y_ParametersButtonsPM - Parameters.GUIBoxDiffernceY),
+        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDifferenceX,
+                        (Parameters.Y_ParametersButtonsPM - Parameters.GUIBoxDifferenceY),
                         Parameters.ButtonConfGUIBoxWidth,
                         Parameters.ButtonConfGUIBoxHeight),
                         " Power Modules ");
@@ -129,8 +129,8 @@ public class AddPowerModule : MonoBehaviour {
                 Nplus1--;
             }
         }
-        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDiffernceX,
-                (Parameters.Y_ParametersButtonsMC - Parameters.GUIBoxDiffernceY),
+        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDifferenceX,
+                (Parameters.Y_ParametersButtonsMC - Parameters.GUIBoxDifferenceY),
                 Parameters.ButtonConfGUIBoxWidth,
                 Parameters.ButtonConfGUIBoxHeight),
                 "Management Cards");

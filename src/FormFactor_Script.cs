@@ -14,8 +14,8 @@ public class FormFactor_Script : MonoBehaviour {
     {
 
         GUI.color = Color.green;
-        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDiffernceX,
-                        (Parameters.Y_ParametersButtonsFF - Parameters.GUIBoxDiffernceY),
+        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDifferenceX,
+                        (Parameters.Y_ParametersButtonsFF - Parameters.GUIBoxDifferenceY),
                         Parameters.ButtonConfGUIBoxWidth,
                         Parameters.ButtonConfGUIBoxHeight), "Form Factor ");
         if (GUI.Button(new Rect(Screen.width - Parameters.X_ParametersButtons,

@@ -54,7 +54,7 @@ public class FullSpecif : MonoBehaviour {
         if(GUI.Button(new Rect(Parameters.X_ParametersView-20,
                                Parameters.Y_ParametersView+210,
                                Parameters.NaimenovanieWidth,                               
-                               Parameters.Y_SpecifGUIBoxHeihgt),
+                               Parameters.Y_SpecifGUIBoxHeight),
                                " ",
                                ButtonFullSpecifStyle))
         {

@@ -10,8 +10,8 @@ public class HeadPanel_Script : MonoBehaviour {
     void OnGUI()
     {
         GUI.color = Color.green;
-        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDiffernceX,
-                (Parameters.Y_ParametersButtonsRD - Parameters.GUIBoxDiffernceY),
+        GUI.Box(new Rect(Screen.width - Parameters.X_ParametersButtons - Parameters.GUIBoxDifferenceX,
+                (Parameters.Y_ParametersButtonsRD - Parameters.GUIBoxDifferenceY),
                 Parameters.ButtonConfGUIBoxWidth,
                 Parameters.ButtonConfGUIBoxHeight),
                 "Replacement door");

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Parameters : MonoBehaviour {
 	
-	public static int TotaTimeBattery;
+	public static int TotalTimeBattery;
 	public static int Power;
 	public static int BatteryCount;
 	public static int PowerModuleCount;
@@ -25,7 +25,7 @@ public class Parameters : MonoBehaviour {
 	public string typeFormFactor = "Tower";	
 
 	private float currentDPI;
-	private int currentScreenWith;
+	private int currentScreenWidth;
 	
 	public static bool HD_Ready_Style;
 	public static bool FullHD_Style;
@@ -58,8 +58,8 @@ public class Parameters : MonoBehaviour {
 	public static int NaimenovanieWidth;
 	public static int NaimenovanieHeight;
 	
-	public static int GUIBoxDiffernceX;
-	public static int GUIBoxDiffernceY;
+	public static int GUIBoxDifferenceX;
+	public static int GUIBoxDifferenceY;
 
 	
 	public static int X_ParametersView;
@@ -68,7 +68,7 @@ public class Parameters : MonoBehaviour {
 	public static int X_SpecifStolbec3;
 	public static int Y_SpecifStroka1;
 	public static int Y_SpecifHeight;
-	public static int Y_SpecifGUIBoxHeihgt;
+	public static int Y_SpecifGUIBoxHeight;
 	public static int X_ParametersButtons;
 	public static int Y_ParametersButtonsPM;
 	public static int Y_ParametersButtons;
@@ -91,7 +91,7 @@ public class Parameters : MonoBehaviour {
 		X_SpecifStolbec3 = 440;
 		Y_SpecifStroka1 = 250;
 		Y_SpecifHeight = 35;
-		Y_SpecifGUIBoxHeihgt = 230;
+		Y_SpecifGUIBoxHeight = 230;
 		
 		X_ParametersButtons = 530;
 		Y_ParametersButtonsPM = 230;
@@ -101,8 +101,8 @@ public class Parameters : MonoBehaviour {
 		Y_ParametersButtonsMC = 830;
 		Y_ParametersButtonReset = 940;
 		
-		GUIBoxDiffernceX = 10;
-		GUIBoxDiffernceY = 40;
+		GUIBoxDifferenceX = 10;
+		GUIBoxDifferenceY = 40;
 		
 		X_ButtonRun = 600;
 		
@@ -150,7 +150,7 @@ public class Parameters : MonoBehaviour {
 		X_SpecifStolbec3 = 315;
 		Y_SpecifStroka1 = 250;
 		Y_SpecifHeight = 25;
-		Y_SpecifGUIBoxHeihgt = 170;
+		Y_SpecifGUIBoxHeight = 170;
 
 		X_ParametersButtons = 330;
 		Y_ParametersButtonsPM = 150;
@@ -175,8 +175,8 @@ public class Parameters : MonoBehaviour {
 		
 		ButtonConfGUIBoxWidth = 310;
 		ButtonConfGUIBoxHeight = 80;
-		GUIBoxDiffernceX = 10;
-		GUIBoxDiffernceY = 25;
+		GUIBoxDifferenceX = 10;
+		GUIBoxDifferenceY = 25;
 		ButtonConfOffset = 150;
 		ButtonConfWidthPM1 = 100;
 		ButtonConfWidthPM2 = 100;
@@ -278,7 +278,7 @@ public class Parameters : MonoBehaviour {
 	/// </summary>
 	public static void resetValue() {
 		
-		TotaTimeBattery = 0;
+		TotalTimeBattery = 0;
 		Power = 0;
 		
 		// FlagCase and FlagCaseBP are set to 1 here, and each ready configuration sets them to the
@@ -418,7 +418,7 @@ public class Parameters : MonoBehaviour {
 		GUI.Label (new Rect (X_ParametersView,Y_ParametersView+155,350,30), "Battery time:   "+BatteryTime()+" min", MyStyle);
 
 //		Specification & Artikul
-		GUI.Box (new Rect (X_ParametersView-20,Y_ParametersView+210,NaimenovanieWidth,Y_SpecifGUIBoxHeihgt), "Specification");
+		GUI.Box (new Rect (X_ParametersView-20,Y_ParametersView+210,NaimenovanieWidth,Y_SpecifGUIBoxHeight), "Specification");
 		GUI.Label (new Rect (X_ParametersView,Y_ParametersView+Y_SpecifStroka1,350,30), "Symmetra LX", !FullHD_Mode ? Specif:MyStyle);
 		GUI.Label (new Rect (X_ParametersView,Y_ParametersView+Y_SpecifStroka1+Y_SpecifHeight,350,30), "Int. Module", !FullHD_Mode ? Specif:MyStyle);
 		GUI.Label (new Rect (X_ParametersView,Y_ParametersView+Y_SpecifStroka1+Y_SpecifHeight*2,350,30), "Power Module ", !FullHD_Mode ? Specif:MyStyle);
@@ -467,12 +467,12 @@ public class Parameters : MonoBehaviour {
 			
 			AKB_01_Script.AKB_01_Visible = 1;
 			AKB_01_Script.AKB_01_Play = 1;
-			TotaTimeBattery += 15;
+			TotalTimeBattery += 15;
 			BatteryCount ++;
 			
 			AKB_02_Script.AKB_02_Visible = 1;
 			AKB_02_Script.AKB_02_Play = 1;
-			TotaTimeBattery += 15;
+			TotalTimeBattery += 15;
 			BatteryCount ++;
 			AddPowerModule.FlagCaseBP = 3;	
 			AddBattery.FlagCase = 3;
@@ -497,12 +497,12 @@ public class Parameters : MonoBehaviour {
 			
 			AKB_01_Script.AKB_01_Visible = 1;
 			AKB_01_Script.AKB_01_Play = 1;
-			TotaTimeBattery += 15;
+			TotalTimeBattery += 15;
 			BatteryCount ++;
 			
 			AKB_02_Script.AKB_02_Visible = 1;
 			AKB_02_Script.AKB_02_Play = 1;
-			TotaTimeBattery += 15;
+			TotalTimeBattery += 15;
 			BatteryCount ++;
 			AddPowerModule.FlagCaseBP = 3;	
 			AddBattery.FlagCase = 3;
@@ -531,7 +531,7 @@ public class Parameters : MonoBehaviour {
 			Power += 4;
 			PowerModuleCount ++;
 			
-			// Batteries in the 12 and 16 kVA configurations do not add to TotaTimeBattery, unlike
+			// Batteries in the 12 and 16 kVA configurations do not add to TotalTimeBattery, unlike
 			// the 8 kVA ones.
 			AKB_01_Script.AKB_01_Visible = 1;
 			AKB_01_Script.AKB_01_Play = 1;
@@ -691,16 +691,16 @@ public class Parameters : MonoBehaviour {
 		
 		// currentDPI is read here but does not affect which layout is chosen.
 		currentDPI = UnityEngine.Screen.dpi;
-		currentScreenWith = Screen.width;
+		currentScreenWidth = Screen.width;
 
-		if (currentScreenWith < 1370 && currentScreenWith > 1100 ) {
+		if (currentScreenWidth < 1370 && currentScreenWidth > 1100 ) {
 			NexusSkin();
 			PuskoNaladka.X_ParametersRun = 270;
 			PuskoNaladka.Y_ParametersRun = 200;
 			HD_Ready_Style = true;	
 		}
 		
-		else if (currentScreenWith < 2000 && currentScreenWith > 1599 ) {
+		else if (currentScreenWidth < 2000 && currentScreenWidth > 1599 ) {
 			FullHDSkin();
 			PuskoNaladka.X_ParametersRun = 600;
 			PuskoNaladka.Y_ParametersRun = 400;

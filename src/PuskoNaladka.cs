@@ -8,7 +8,7 @@ public class PuskoNaladka : MonoBehaviour
 	/// <summary>
 	/// Vertical spacing between the four display rows and lamp rows, in pixels.
 	/// </summary>
-	public static int Y_Heght=60;
+	public static int Y_Height=60;
 	public static int X_ParametersRun=0;
 	public static int Y_ParametersRun=0;
 	public static int X_Stolbec2=300;
@@ -42,7 +42,7 @@ public class PuskoNaladka : MonoBehaviour
 	
 	private string[] MenuContent;
 	
-	public static int MenuLevelDeepnes=0;
+	public static int MenuLevelDepth=0;
 	public static int SetupMenuOn=0;
 	public static int ControlMenuOn=0;
 	
@@ -194,43 +194,43 @@ public class PuskoNaladka : MonoBehaviour
 		
 // Индикаторы
 		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+5, 20, 20), " ",PowerLoadIsOnBool?IndicatorGreen:IndicatorGray);
-		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+1*Y_Heght+5, 20, 20), " ",IndicatorGray);
-		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+2*Y_Heght+5, 20, 20), " ",IndicatorGray);
-		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+3*Y_Heght+5, 20, 20), " ",IndicatorGray);
+		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+1*Y_Height+5, 20, 20), " ",IndicatorGray);
+		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+2*Y_Height+5, 20, 20), " ",IndicatorGray);
+		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0-X_Indicators,Y_ParametersRun+3*Y_Height+5, 20, 20), " ",IndicatorGray);
 // Названия индикаторов
 		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun, 20, 30), "LOAD ON",Stolbec0);
-		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun+1*Y_Heght, 20, 30), "ON BATT",Stolbec0);
-		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun+2*Y_Heght, 20, 30), "BYPASS",Stolbec0);
-		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun+3*Y_Heght, 20, 30), "FAULT",Stolbec0);
+		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun+1*Y_Height, 20, 30), "ON BATT",Stolbec0);
+		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun+2*Y_Height, 20, 30), "BYPASS",Stolbec0);
+		GUI.Label (new Rect (X_ParametersRun-X_Stolbec0,Y_ParametersRun+3*Y_Height, 20, 30), "FAULT",Stolbec0);
 // Дисплей
 		GUI.Box (new Rect (X_ParametersRun-20,Y_ParametersRun-20, DisplayWidth, DisplayHeight)," ",DisplayStyle);
 
 		
 // Указатели меню
 		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun, 20, 30), Pointer[0],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun+1*Y_Heght, 20, 30), Pointer[1],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun+1*Y_Height, 20, 30), Pointer[1],RunStyle);
 		
-		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun+2*Y_Heght, 20, 30), Pointer[2],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun+2*Y_Height, 20, 30), Pointer[2],RunStyle);
 		
-		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun+3*Y_Heght, 20, 30), Pointer[3],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun,Y_ParametersRun+3*Y_Height, 20, 30), Pointer[3],RunStyle);
 		
 //Меню 1го столбца
 		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun, 150, 30), MenuContent[0],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun+1*Y_Heght, 150, 30), MenuContent[1],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun+2*Y_Heght, 150, 30), MenuContent[2],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun+3*Y_Heght, 150, 30), MenuContent[3],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun+1*Y_Height, 150, 30), MenuContent[1],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun+2*Y_Height, 150, 30), MenuContent[2],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Otstup,Y_ParametersRun+3*Y_Height, 150, 30), MenuContent[3],RunStyle);
 //Указатели меню 2го столбца
 		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun, 350, 30), Pointer[4],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun+1*Y_Heght, 350, 30), Pointer[5],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun+2*Y_Heght, 350, 30), Pointer[6],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun+3*Y_Heght, 350, 30), Pointer[7],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun+1*Y_Height, 350, 30), Pointer[5],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun+2*Y_Height, 350, 30), Pointer[6],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2,Y_ParametersRun+3*Y_Height, 350, 30), Pointer[7],RunStyle);
 		
 		
 //Меню 2го столбца
 		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun, 350, 30), MenuContent[4],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun+1*Y_Heght, 350, 30), MenuContent[5],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun+2*Y_Heght, 350, 30), MenuContent[6],RunStyle);
-		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun+3*Y_Heght, 350, 30), MenuContent[7],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun+1*Y_Height, 350, 30), MenuContent[5],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun+2*Y_Height, 350, 30), MenuContent[6],RunStyle);
+		GUI.Label (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup,Y_ParametersRun+3*Y_Height, 350, 30), MenuContent[7],RunStyle);
 		
 
 //Кнопка UP
@@ -254,24 +254,24 @@ public class PuskoNaladka : MonoBehaviour
 //Кнопка ESCAPE	
 		if(GUI.Button (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup+X_UP_Down_Otstup+120,Y_ParametersRun-20, 100, 80), " ",ButtonEsc)) 
 		{
-			if(MenuLevelDeepnes==0 && PowerLoadIsOnBool==true)
+			if(MenuLevelDepth==0 && PowerLoadIsOnBool==true)
 			{
 				ClearDisplay();
 				LoadPowerView();
-				MenuLevelDeepnes--;
+				MenuLevelDepth--;
 			}
-			if(MenuLevelDeepnes==1) 
+			if(MenuLevelDepth==1) 
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMainMenu();
 				SetupMenuOn=0;
 				ControlMenuOn=0;
-				MenuLevelDeepnes--;
+				MenuLevelDepth--;
 			} 
 							
 			// Level -1 stays at -1, so Escape from the power view keeps showing it.
-			if(MenuLevelDeepnes==-1 && PowerLoadIsOnBool==true)
+			if(MenuLevelDepth==-1 && PowerLoadIsOnBool==true)
 			{	
 				ClearDisplay();
 				LoadPowerView();
@@ -279,50 +279,50 @@ public class PuskoNaladka : MonoBehaviour
 				ControlMenuOn=0;
 			} 
 						
-			if(MenuLevelDeepnes==2 && SetupMenuOn==1)
+			if(MenuLevelDepth==2 && SetupMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuLevel2();
-				MenuLevelDeepnes--;
+				MenuLevelDepth--;
 			}
 				
-			if(MenuLevelDeepnes==2 && ControlMenuOn==1)
+			if(MenuLevelDepth==2 && ControlMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuControl();
-				MenuLevelDeepnes--;
+				MenuLevelDepth--;
 			}
 			
 			// Deeper than a DEMO submenu of the top level (another one, or Help pressed there) goes
 			// back to one.
-			if(MenuLevelDeepnes>=2 && SetupMenuOn==0 && ControlMenuOn==0)
+			if(MenuLevelDepth>=2 && SetupMenuOn==0 && ControlMenuOn==0)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadSubmenu();
-				MenuLevelDeepnes=1;
+				MenuLevelDepth=1;
 			}
 			
 			// Help over a Setup submenu goes back to the Setup menu.
-			if(MenuLevelDeepnes>=3 && SetupMenuOn==1)
+			if(MenuLevelDepth>=3 && SetupMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuLevel2();
-				MenuLevelDeepnes=1;
+				MenuLevelDepth=1;
 			}
 							
-			if(MenuLevelDeepnes>=3 && ControlMenuOn==1)
+			if(MenuLevelDepth>=3 && ControlMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuConfirm();
-				MenuLevelDeepnes=2;
+				MenuLevelDepth=2;
 			}
 							
-			if(MenuLevelDeepnes==0 && PowerLoadIsOnBool==false)
+			if(MenuLevelDepth==0 && PowerLoadIsOnBool==false)
 			{
 				PointerPosition=0;
 				CreatePointer();
@@ -335,86 +335,86 @@ public class PuskoNaladka : MonoBehaviour
 		if(GUI.Button (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup+X_UP_Down_Otstup+120,Y_ParametersRun+65, 100, 80), " ",ButtonHelp)) 
 		{
 			ClearDisplay();
-			MenuLevelDeepnes++;
+			MenuLevelDepth++;
 		}
 //Кнопка ENTER
 		if(GUI.Button (new Rect (X_ParametersRun+X_Stolbec2+X_Otstup+X_UP_Down_Otstup+120,Y_ParametersRun+150, 100, 80), " ",ButtonEnt)) 
 		{
 			// Row 0 at the top level is "Control". ControlMenuOn is set before the level rises, so
 			// the branch that opens DEMO submenus at level 1 does not also fire.
-			if(PointerPosition==0 && MenuLevelDeepnes==0)
+			if(PointerPosition==0 && MenuLevelDepth==0)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				ControlMenuOn=1;
 				LoadMenuControl();
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 			}
 			
-			if(MenuLevelDeepnes==-1 && PowerLoadIsOnBool==true)
+			if(MenuLevelDepth==-1 && PowerLoadIsOnBool==true)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMainMenu();
 				SetupMenuOn=0;
 				ControlMenuOn=0;
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 			} 
 			
 			// Any level-1 row except 7 ("Other") opens the DEMO submenu, but only outside the
 			// control menu.
-			if(MenuLevelDeepnes==1 && PointerPosition!=7 && ControlMenuOn==0)
+			if(MenuLevelDepth==1 && PointerPosition!=7 && ControlMenuOn==0)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadSubmenu();
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 			}
 				
-			if(PointerPosition==2 && MenuLevelDeepnes==0 && ControlMenuOn==0)
+			if(PointerPosition==2 && MenuLevelDepth==0 && ControlMenuOn==0)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				SetupMenuOn=1;
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 				LoadMenuLevel2();
 			}
 				
 			// The top-level rows 3–7 open the DEMO submenu. Rows 0, 1 and 2 have their own
 			// branches.
-			if(PointerPosition!=2 && MenuLevelDeepnes==0 && PointerPosition!=0 && PointerPosition!=1)
+			if(PointerPosition!=2 && MenuLevelDepth==0 && PointerPosition!=0 && PointerPosition!=1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadSubmenu();
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 			}
 				
-			if(PointerPosition==7 && MenuLevelDeepnes==1 && SetupMenuOn==1)
+			if(PointerPosition==7 && MenuLevelDepth==1 && SetupMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuOther();
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 			}
 				
 			// "Turn UPS Output On" opens the confirm screen with the marker kept on row 2, which
 			// is "CANCEL".
-			if(PointerPosition==2 && ControlMenuOn==1 && MenuLevelDeepnes==1)
+			if(PointerPosition==2 && ControlMenuOn==1 && MenuLevelDepth==1)
 			{
 				PointerPosition=2;
 				CreatePointer();
 				LoadMenuConfirm();
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 			}
 				
 			// Row 3 of the confirm screen is "YES, Turn UPS On". Setting the level to -1 puts the
 			// display in the power view once the load comes on.
-			if(PointerPosition==3 && ControlMenuOn==1 && MenuLevelDeepnes==2)
+			if(PointerPosition==3 && ControlMenuOn==1 && MenuLevelDepth==2)
 			{	
 				ClearDisplay();
 				LoadTurnOn();
-				MenuLevelDeepnes=-1;
+				MenuLevelDepth=-1;
 				// Stores the target second for Update: the current time plus N seconds, cut down
 				// to the second of the minute.
 				dateOnClick=System.DateTime.Now;
@@ -424,10 +424,10 @@ public class PuskoNaladka : MonoBehaviour
 			}
 			
 			// The status screen opens only while the load is on.
-			if(PointerPosition==1 && MenuLevelDeepnes==0 && PowerLoadIsOnBool==true)
+			if(PointerPosition==1 && MenuLevelDepth==0 && PowerLoadIsOnBool==true)
 			{
 				ClearDisplay();
-				MenuLevelDeepnes++;
+				MenuLevelDepth++;
 				LoadMenuStatus();
 			}
 				
@@ -468,7 +468,7 @@ public class PuskoNaladka : MonoBehaviour
 		LoadMainMenu();
 		PowerLoadIsOnBool=false;
 		PointerPosition=0;
-		MenuLevelDeepnes=0;
+		MenuLevelDepth=0;
 		SetupMenuOn=0;
 		ControlMenuOn=0;
 		PowerLoadIsOn=0;
