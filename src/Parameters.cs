@@ -307,8 +307,6 @@ public class Parameters : MonoBehaviour {
 		FormFactor_Script.TowerView = 1;
 		FormFactor_Script.RackMountView = 0;
 
-		ManagementCardCount = 0;
-		
 		BatteryTimeResult = 0;
 		ManagementCardTypeName = "None";
 		ManagementCardCount = 0;
@@ -480,8 +478,8 @@ public class Parameters : MonoBehaviour {
 		
 		if (GUI.Button (new Rect (X_ConfigurationsButton+ButtonConfOffsetRC, Y_ConfigurationsButton, ButtonConfWidthRC2,ButtonConfHeightRC),"SYA8K16RMI")){
 			resetValue();
-			// Rack mount uses the value 2 for RackMountView, which is the value the order code
-			// checks in OnGUI test for; TowerView 0 turns those tower checks off.
+			// Rack mount sets RackMountView to 2, the value that the order code checks in OnGUI
+			// look for; TowerView 0 turns the tower checks off.
 			FormFactor_Script.TowerView = 0;
 			FormFactor_Script.RackMountView = 2;
 			
@@ -690,7 +688,7 @@ public class Parameters : MonoBehaviour {
 	void Start ()  {
 		
 		// currentDPI is read here but does not affect which layout is chosen.
-		currentDPI = UnityEngine.Screen.dpi;
+		currentDPI = Screen.dpi;
 		currentScreenWidth = Screen.width;
 
 		if (currentScreenWidth < 1370 && currentScreenWidth > 1100 ) {
