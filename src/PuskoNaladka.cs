@@ -279,12 +279,13 @@ public class PuskoNaladka : MonoBehaviour
 				ControlMenuOn=0;
 			} 
 						
-			if(MenuLevelDepth==2 && SetupMenuOn==1)
+			// A Setup submenu, or Help over one, goes back to the Setup menu.
+			if(MenuLevelDepth>=2 && SetupMenuOn==1)
 			{
 				PointerPosition=0;
 				CreatePointer();
 				LoadMenuLevel2();
-				MenuLevelDepth--;
+				MenuLevelDepth=1;
 			}
 				
 			if(MenuLevelDepth==2 && ControlMenuOn==1)
@@ -302,15 +303,6 @@ public class PuskoNaladka : MonoBehaviour
 				PointerPosition=0;
 				CreatePointer();
 				LoadSubmenu();
-				MenuLevelDepth=1;
-			}
-			
-			// Help over a Setup submenu goes back to the Setup menu.
-			if(MenuLevelDepth>=3 && SetupMenuOn==1)
-			{
-				PointerPosition=0;
-				CreatePointer();
-				LoadMenuLevel2();
 				MenuLevelDepth=1;
 			}
 							
