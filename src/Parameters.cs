@@ -478,8 +478,8 @@ public class Parameters : MonoBehaviour {
 		
 		if (GUI.Button (new Rect (X_ConfigurationsButton+ButtonConfOffsetRC, Y_ConfigurationsButton, ButtonConfWidthRC2,ButtonConfHeightRC),"SYA8K16RMI")){
 			resetValue();
-			// Rack mount sets RackMountView to 2, the value that the order code checks in OnGUI
-			// look for; TowerView 0 turns the tower checks off.
+			// Rack mount sets RackMountView to 2, the value that OnGUI tests for when it picks the
+			// order code; TowerView 0 turns the tower checks off.
 			FormFactor_Script.TowerView = 0;
 			FormFactor_Script.RackMountView = 2;
 			
