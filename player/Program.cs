@@ -17,10 +17,7 @@ public static class Program
 
     public static int Main(string[] args)
     {
-        Screen.width = args.Length > 0 ? int.Parse(args[0], CultureInfo.InvariantCulture) : 1920;
-        Scenes.Register();
-        Engine.LoadScene("ConfDALDARA_01");
-        Frames(FramesAfterClick);
+        Start(args.Length > 0 ? int.Parse(args[0], CultureInfo.InvariantCulture) : 1920);
         Print();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -49,6 +46,15 @@ public static class Program
             Print();
         }
         return 0;
+    }
+
+    /// <summary>The screen width, then the configurator, loaded and drawn.</summary>
+    public static void Start(int width)
+    {
+        Screen.width = width;
+        Scenes.Register();
+        Engine.LoadScene("ConfDALDARA_01");
+        Frames(FramesAfterClick);
     }
 
     static float Number(string word)

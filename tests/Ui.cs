@@ -17,10 +17,7 @@ static class Ui
 
     public static void Load(int width = 1920)
     {
-        Screen.width = width;
-        Scenes.Register();
-        Engine.LoadScene("ConfDALDARA_01");
-        Frames(3);
+        Program.Start(width);
     }
 
     /// <summary>The configurator, then its RUN button: the commissioning display.</summary>
